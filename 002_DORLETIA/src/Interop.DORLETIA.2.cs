@@ -13,6 +13,33 @@ namespace DORLETIA
   [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
   public interface _ScanerCtrl
   {
+    [DispId(1745027080)]
+    short StateInterval { get; set; }
+
+    [DispId(1745027079)]
+    int Interfaces { get; }
+
+    [DispId(1745027078)]
+    ScanOperateEnum ScanOperation { get; }
+
+    [DispId(1745027077)]
+    bool MIOTDetect { get; set; }
+
+    [DispId(1745027076)]
+    ScanType ScanMode { get; set; }
+
+    [DispId(1745027075)]
+    ScanSecurityLv SecurityLevel { get; set; }
+
+    [DispId(1745027074)]
+    EnrollTemplates MaxPlate { get; set; }
+
+    [DispId(1745027073)]
+    bool MultiDevices { get; set; }
+
+    [DispId(1745027072)]
+    bool LiveDetection { get; set; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610809361)]
     bool StartScan();
@@ -117,6 +144,33 @@ namespace DORLETIA
     /// Each extern here must keep the same DispId as its twin in _ScanerCtrl, because calls are
     /// dispatched by that id rather than by name or order.
     /// </summary>
+    [DispId(1745027080)]
+    public virtual extern short StateInterval { get; set; }
+
+    [DispId(1745027079)]
+    public virtual extern int Interfaces { get; }
+
+    [DispId(1745027078)]
+    public virtual extern ScanOperateEnum ScanOperation { get; }
+
+    [DispId(1745027077)]
+    public virtual extern bool MIOTDetect { get; set; }
+
+    [DispId(1745027076)]
+    public virtual extern ScanType ScanMode { get; set; }
+
+    [DispId(1745027075)]
+    public virtual extern ScanSecurityLv SecurityLevel { get; set; }
+
+    [DispId(1745027074)]
+    public virtual extern EnrollTemplates MaxPlate { get; set; }
+
+    [DispId(1745027073)]
+    public virtual extern bool MultiDevices { get; set; }
+
+    [DispId(1745027072)]
+    public virtual extern bool LiveDetection { get; set; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610809361)]
     public virtual extern bool StartScan();
@@ -182,6 +236,22 @@ namespace DORLETIA
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610809391)]
     public virtual extern bool TerminateScan();
+
+    public virtual extern event __ScanerCtrl_OnScanSuccessEventHandler OnScanSuccess;
+
+    public virtual extern event __ScanerCtrl_OnEnrollSuccessEventHandler OnEnrollSuccess;
+
+    public virtual extern event __ScanerCtrl_OnCaptureSuccessEventHandler OnCaptureSuccess;
+
+    public virtual extern event __ScanerCtrl_ErrorEventHandler Error;
+
+    public virtual extern event __ScanerCtrl_OnCloseEventHandler OnClose;
+
+    public virtual extern event __ScanerCtrl_OnProgressEventHandler OnProgress;
+
+    public virtual extern event __ScanerCtrl_OnTakeoffEventHandler OnTakeoff;
+
+    public virtual extern event __ScanerCtrl_OnTouchscanEventHandler OnTouchscan;
   }
 
   /// <summary>
@@ -326,6 +396,12 @@ namespace DORLETIA
   [Guid("FCBAF734-9981-406E-B2C6-BA51A90742A7")]
   public interface _FingerprintImage
   {
+    [DispId(1745027073)]
+    bool Preview { get; set; }
+
+    [DispId(1745027072)]
+    BackgroundEnum BackGround { get; set; }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(1610809360)]
     [return: MarshalAs(UnmanagedType.Struct)]
@@ -394,5 +470,90 @@ namespace DORLETIA
     [DispId(1610809354)]
     [MethodImpl(MethodImplOptions.InternalCall)]
     bool SetValueByteArray([In, Out, MarshalAs(UnmanagedType.BStr)] ref string ValueName, [In, Out] ref Array aValue, [In, Out, Optional] ref Win32Lib.eRegErrorCode e);
+  }
+
+  /// <summary>
+  /// Coclass interfaces: each carries the Guid of its default interface, so that a caller can
+  /// write new ScanerCtrl() and get the coclass through CoClass.
+  /// </summary>
+  [ComImport]
+  [Guid("47684BA1-29D4-45C7-B1E0-0D01C1235A5F")]
+  [CoClass(typeof(ScanerCtrlClass))]
+  public interface ScanerCtrl : _ScanerCtrl, __ScanerCtrl_Event
+  {
+  }
+
+  [ComImport]
+  [Guid("FCBAF734-9981-406E-B2C6-BA51A90742A7")]
+  [CoClass(typeof(FingerprintImageClass))]
+  public interface FingerprintImage : _FingerprintImage, __FingerprintImage_Event
+  {
+  }
+
+  [ComImport]
+  [Guid("FDB7D767-3701-45A7-A5BB-A6865423FF7D")]
+  [CoClass(typeof(CRegistryClass))]
+  public interface CRegistry : _CRegistry
+  {
+  }
+
+  /// <summary>
+  /// Managed event interfaces: the CLR creates the provider named here, with the control as its
+  /// container, when a caller first subscribes to an event of the coclass.
+  /// </summary>
+  [ComEventInterface(typeof(__ScanerCtrl), typeof(__ScanerCtrl_EventProvider))]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ComVisible(false)]
+  public interface __ScanerCtrl_Event
+  {
+    event __ScanerCtrl_OnScanSuccessEventHandler OnScanSuccess;
+
+    event __ScanerCtrl_OnEnrollSuccessEventHandler OnEnrollSuccess;
+
+    event __ScanerCtrl_OnCaptureSuccessEventHandler OnCaptureSuccess;
+
+    event __ScanerCtrl_ErrorEventHandler Error;
+
+    event __ScanerCtrl_OnCloseEventHandler OnClose;
+
+    event __ScanerCtrl_OnProgressEventHandler OnProgress;
+
+    event __ScanerCtrl_OnTakeoffEventHandler OnTakeoff;
+
+    event __ScanerCtrl_OnTouchscanEventHandler OnTouchscan;
+  }
+
+  /// <summary>
+  /// Declared with add_ and remove_ methods, the form in which __FingerprintImage_EventProvider
+  /// implements it.
+  /// </summary>
+  [ComEventInterface(typeof(__FingerprintImage), typeof(__FingerprintImage_EventProvider))]
+  [TypeLibType(TypeLibTypeFlags.FHidden)]
+  [ComVisible(false)]
+  public interface __FingerprintImage_Event
+  {
+    void add_DblClick(__FingerprintImage_DblClickEventHandler handler);
+
+    void remove_DblClick(__FingerprintImage_DblClickEventHandler handler);
+
+    void add_Click(__FingerprintImage_ClickEventHandler handler);
+
+    void remove_Click(__FingerprintImage_ClickEventHandler handler);
+
+    void add_MouseMove(__FingerprintImage_MouseMoveEventHandler handler);
+
+    void remove_MouseMove(__FingerprintImage_MouseMoveEventHandler handler);
+
+    void add_MouseDown(__FingerprintImage_MouseDownEventHandler handler);
+
+    void remove_MouseDown(__FingerprintImage_MouseDownEventHandler handler);
+
+    void add_MouseUp(__FingerprintImage_MouseUpEventHandler handler);
+
+    void remove_MouseUp(__FingerprintImage_MouseUpEventHandler handler);
+
+    void add_OnError(__FingerprintImage_OnErrorEventHandler handler);
+
+    void remove_OnError(__FingerprintImage_OnErrorEventHandler handler);
   }
 }

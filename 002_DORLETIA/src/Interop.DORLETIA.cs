@@ -163,6 +163,36 @@ namespace DORLETIA
         [DispId(1610809361)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public virtual extern object Clear();
+        
+        [DispId(1745027073)]
+        public virtual extern bool Preview { get; set; }
+        
+        [DispId(1745027072)]
+        public virtual extern BackgroundEnum BackGround { get; set; }
+        
+        public virtual extern void add_DblClick(__FingerprintImage_DblClickEventHandler handler);
+        
+        public virtual extern void remove_DblClick(__FingerprintImage_DblClickEventHandler handler);
+        
+        public virtual extern void add_Click(__FingerprintImage_ClickEventHandler handler);
+        
+        public virtual extern void remove_Click(__FingerprintImage_ClickEventHandler handler);
+        
+        public virtual extern void add_MouseMove(__FingerprintImage_MouseMoveEventHandler handler);
+        
+        public virtual extern void remove_MouseMove(__FingerprintImage_MouseMoveEventHandler handler);
+        
+        public virtual extern void add_MouseDown(__FingerprintImage_MouseDownEventHandler handler);
+        
+        public virtual extern void remove_MouseDown(__FingerprintImage_MouseDownEventHandler handler);
+        
+        public virtual extern void add_MouseUp(__FingerprintImage_MouseUpEventHandler handler);
+        
+        public virtual extern void remove_MouseUp(__FingerprintImage_MouseUpEventHandler handler);
+        
+        public virtual extern void add_OnError(__FingerprintImage_OnErrorEventHandler handler);
+        
+        public virtual extern void remove_OnError(__FingerprintImage_OnErrorEventHandler handler);
     }
     
     /// <summary>
