@@ -394,8 +394,8 @@ namespace DORLETIA
 		public void Dispose()
 		{
 			this.Finalize();
-			// Keeps the garbage collector from calling the finalizer again after it has already
-			// run here.
+			// Finalize is an ordinary method here, which the garbage collector never calls, so
+			// there is no finalizer for this to skip.
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -352,8 +352,8 @@ namespace DORLETIA {
             m_ConnectionPointContainer = (IConnectionPointContainer)container;
         }
         public void Dispose() {
-            // GC.SuppressFinalize after this call stops the finalizer from running the same
-            // cleanup a second time.
+            // Finalize is an ordinary method here, which the garbage collector never calls, so
+            // GC.SuppressFinalize after it has no finalizer to skip.
             Finalize();
             GC.SuppressFinalize(this);
         }
