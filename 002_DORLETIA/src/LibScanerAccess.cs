@@ -98,27 +98,24 @@ namespace DORLETIA
          m_OnTouchscanDelegate = null;
       }
 
-      public void OnScanSuccess(int errorCode, int quality)
+      public void OnScanSuccess(int objPtr, int objSize)
       {
-         // The error code is forwarded unchanged, so a handler must check it before trusting the
-         // quality value.
-         if (m_OnScanSuccessDelegate != null) m_OnScanSuccessDelegate(errorCode, quality);
+         if (m_OnScanSuccessDelegate != null) m_OnScanSuccessDelegate(objPtr, objSize);
       }
 
-      public void OnEnrollSuccess(int errorCode, int fingerCount, EnrollQuality quality)
+      public void OnEnrollSuccess(int objPtr, int objSize, EnrollQuality quality)
       {
-         if (m_OnEnrollSuccessDelegate != null) m_OnEnrollSuccessDelegate(errorCode, fingerCount, quality);
+         if (m_OnEnrollSuccessDelegate != null) m_OnEnrollSuccessDelegate(objPtr, objSize, quality);
       }
 
-      public void OnCaptureSuccess(int errorCode, int quality, int similarity)
+      public void OnCaptureSuccess(int bmpPtr, int bmpMirPtr, int bmpSize)
       {
-         // Quality and similarity are passed through as received, with no range check here.
-         if (m_OnCaptureSuccessDelegate != null) m_OnCaptureSuccessDelegate(errorCode, quality, similarity);
+         if (m_OnCaptureSuccessDelegate != null) m_OnCaptureSuccessDelegate(bmpPtr, bmpMirPtr, bmpSize);
       }
 
-      public void Error(int errorCode, string error)
+      public void Error(int errorCode, string description)
       {
-         if (m_ErrorDelegate != null) m_ErrorDelegate(errorCode, error);
+         if (m_ErrorDelegate != null) m_ErrorDelegate(errorCode, description);
       }
 
       public void OnClose()
@@ -131,16 +128,16 @@ namespace DORLETIA
          if (m_OnProgressDelegate != null) m_OnProgressDelegate();
       }
 
-      public void OnTakeoff(int errorCode)
+      public void OnTakeoff(int optEnrollCount)
       {
-         // Takeoff and touch events carry only an error code, so a handler gets no other state
+         // Takeoff and touch events carry only the enroll count, so a handler gets no other state
          // from them.
-         if (m_OnTakeoffDelegate != null) m_OnTakeoffDelegate(errorCode);
+         if (m_OnTakeoffDelegate != null) m_OnTakeoffDelegate(optEnrollCount);
       }
 
-      public void OnTouchscan(int errorCode)
+      public void OnTouchscan(int optEnrollCount)
       {
-         if (m_OnTouchscanDelegate != null) m_OnTouchscanDelegate(errorCode);
+         if (m_OnTouchscanDelegate != null) m_OnTouchscanDelegate(optEnrollCount);
       }
    }
 }
