@@ -204,8 +204,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("InitializeScreen", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The control's return value is passed through untouched as object.
-            object p = this.ocx.InitializeScreen();
-            return p;
+            return this.ocx.InitializeScreen();
         }
         
         /// <summary>
@@ -215,8 +214,7 @@ namespace AxDORLETIA
             if ((this.ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("Clear", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p = this.ocx.Clear();
-            return p;
+            return this.ocx.Clear();
         }
         
         /// <summary>
@@ -750,8 +748,7 @@ namespace AxDORLETIA
             }
             // The call can return before the device operation completes, so results arrive later
             // through OnScanSuccess or Error.
-            bool p = this.ocx.StartScan();
-            return p;
+            return this.ocx.StartScan();
         }
         
         /// <summary>
@@ -767,14 +764,12 @@ namespace AxDORLETIA
             object[] paramsArray = new object[2];
             paramsArray[0] = ((byte)(0));
             paramsArray[1] = ((byte)(0));
-            object[] refParametersArray = paramsArray;
             Type targetType = typeof(DORLETIA._ScanerCtrl);
             // GetMethod looks up SetLED on the interface by name, so this call depends on that
             // name resolving to a single method.
             MethodInfo invokeMethod = targetType.GetMethod("SetLED");
             // The boxed result of the control's SetLED is returned unchanged.
-            object result = invokeMethod.Invoke(this.ocx, refParametersArray);
-            return result;
+            return invokeMethod.Invoke(this.ocx, paramsArray);
         }
         
         /// <summary>
@@ -788,8 +783,7 @@ namespace AxDORLETIA
             }
             // green and red are passed by reference, so the control can change the caller's
             // variables.
-            object p = this.ocx.SetLED(ref green, ref red);
-            return p;
+            return this.ocx.SetLED(ref green, ref red);
         }
         
         /// <summary>
@@ -806,13 +800,11 @@ namespace AxDORLETIA
             object[] paramsArray = new object[2];
             paramsArray[0] = filename;
             paramsArray[1] = "";
-            object[] refParametersArray = paramsArray;
             Type targetType = typeof(DORLETIA._ScanerCtrl);
             MethodInfo invokeMethod = targetType.GetMethod("CaptureToFile");
             // Reflection wraps any exception the control throws in TargetInvocationException. The
             // unboxing cast assumes the control returns a bool.
-            bool result = ((bool)(invokeMethod.Invoke(this.ocx, refParametersArray)));
-            return result;
+            return ((bool)(invokeMethod.Invoke(this.ocx, paramsArray)));
         }
         
         /// <summary>
@@ -825,8 +817,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("CaptureToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Both the standard image and its mirror copy are written, to the two paths given.
-            bool p = this.ocx.CaptureToFile(filename, mirrorFilename);
-            return p;
+            return this.ocx.CaptureToFile(filename, mirrorFilename);
         }
         
         /// <summary>
@@ -838,8 +829,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("LockIdentifyDB", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // The result reports whether the control took the lock.
-            bool p = this.ocx.LockIdentifyDB();
-            return p;
+            return this.ocx.LockIdentifyDB();
         }
         
         /// <summary>
@@ -859,8 +849,7 @@ namespace AxDORLETIA
             // idenRec and farAttained are passed by reference, so the control can replace the
             // template array and writes the score into farAttained. For example, a result of 130
             // is above the 115 the summary gives as generally accurate, within the range 0 to 199.
-            string p = this.ocx.MatchRecord(ref idenRec, ref farAttained);
-            return p;
+            return this.ocx.MatchRecord(ref idenRec, ref farAttained);
         }
         
         /// <summary>
@@ -875,8 +864,7 @@ namespace AxDORLETIA
             }
             // sourceRec is passed by reference together with outFAR, so after the call the
             // caller's array may differ from the one passed in.
-            bool p = this.ocx.VerifyInMemory(ref sourceRec, ref outFAR);
-            return p;
+            return this.ocx.VerifyInMemory(ref sourceRec, ref outFAR);
         }
         
         /// <summary>
@@ -889,8 +877,7 @@ namespace AxDORLETIA
             }
             // outTemplate receives the collected template in addition to the score, so the caller
             // does not need a separate GetEnrollData call.
-            bool p = this.ocx.VerifyInMemoryEx(ref sourceRec, ref outFAR, ref outTemplate);
-            return p;
+            return this.ocx.VerifyInMemoryEx(ref sourceRec, ref outFAR, ref outTemplate);
         }
         
         /// <summary>
@@ -904,8 +891,7 @@ namespace AxDORLETIA
             }
             // The count runs across fingers. For example, with the second finger (N = 2) and 3
             // images taken for it, the result is 10 × 1 + 3 = 13.
-            int p = this.ocx.GetEnrollCount();
-            return p;
+            return this.ocx.GetEnrollCount();
         }
         
         /// <summary>
@@ -922,8 +908,7 @@ namespace AxDORLETIA
             // sourcePtr and sourceLenght match the objPtr and objSize delivered by OnScanSuccess
             // and OnEnrollSuccess. sourceLenght is passed by reference, so the control can change
             // it.
-            int p = this.ocx.GetFingerData(ref bufferData, sourcePtr, ref sourceLenght);
-            return p;
+            return this.ocx.GetFingerData(ref bufferData, sourcePtr, ref sourceLenght);
         }
         
         /// <summary>
@@ -937,8 +922,7 @@ namespace AxDORLETIA
             }
             // Reads the template behind the most recent scan event into bufferData, which is
             // passed by reference and may be replaced.
-            int p = this.ocx.GetEnrollData(ref bufferData);
-            return p;
+            return this.ocx.GetEnrollData(ref bufferData);
         }
         
         /// <summary>
@@ -952,8 +936,7 @@ namespace AxDORLETIA
             }
             // This empties every entry added through AddIdentifyDB, so MatchRecord has nothing to
             // match until entries are added again.
-            bool p = this.ocx.ClearIdentifyDB();
-            return p;
+            return this.ocx.ClearIdentifyDB();
         }
         
         /// <summary>
@@ -966,8 +949,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("AddIdentifyDB", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // strKey is the string that MatchRecord returns when this template is identified.
-            bool p = this.ocx.AddIdentifyDB(ref byteRec, strKey);
-            return p;
+            return this.ocx.AddIdentifyDB(ref byteRec, strKey);
         }
         
         /// <summary>
@@ -978,8 +960,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("RemoveIdentifyDB", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Removes the entry added under strKey by AddIdentifyDB.
-            bool p = this.ocx.RemoveIdentifyDB(strKey);
-            return p;
+            return this.ocx.RemoveIdentifyDB(strKey);
         }
         
         /// <summary>
@@ -992,8 +973,7 @@ namespace AxDORLETIA
             }
             // Scanning repeats until TerminateScan is called, and each collected template is
             // reported through OnEnrollSuccess.
-            bool p = this.ocx.StartEnroll();
-            return p;
+            return this.ocx.StartEnroll();
         }
         
         /// <summary>
@@ -1005,8 +985,7 @@ namespace AxDORLETIA
             }
             // Per the summary, this applies while StateInterval is greater than 0, that is, while
             // the control polls the hardware.
-            bool p = this.ocx.Break();
-            return p;
+            return this.ocx.Break();
         }
         
         /// <summary>
@@ -1017,8 +996,7 @@ namespace AxDORLETIA
                 throw new AxHost.InvalidActiveXStateException("TerminateScan", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             // Stops whichever of StartScan or StartEnroll is running.
-            bool p = this.ocx.TerminateScan();
-            return p;
+            return this.ocx.TerminateScan();
         }
         #endregion
         
