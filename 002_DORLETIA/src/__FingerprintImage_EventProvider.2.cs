@@ -16,7 +16,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 					}
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);

@@ -1,7 +1,7 @@
 using System;
 namespace DORLETIA
 {
-	internal sealed partial class __FingerprintImage_EventProvider : DORLETIA.__FingerprintImage_Event, IDisposable
+	internal sealed partial class __FingerprintImage_EventProvider : __FingerprintImage_Event, IDisposable
 	{
 		/// <summary>
 		/// Set only by the constructor; every later lookup of the connection point goes through it.
@@ -44,7 +44,7 @@ namespace DORLETIA
 			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
-		public void add_DblClick(DORLETIA.__FingerprintImage_DblClickEventHandler handler)
+		public void add_DblClick(__FingerprintImage_DblClickEventHandler handler)
 		{
 			// Locks on the instance so that adds and removes from different threads cannot
 			// interleave on the shared list and connection point.
@@ -55,13 +55,13 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
 				// Advise runs before the helper is stored. If it throws, nothing is added to the
 				// list.
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
 				// The cookie is the only way Unadvise can find this subscription later.
-				sinkHelper.m_dwCookie = num;
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_DblClickDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -74,7 +74,7 @@ namespace DORLETIA
 		/// Removes one subscription per call. If the same handler was added twice, it must be
 		/// removed twice.
 		/// </summary>
-		public void remove_DblClick(DORLETIA.__FingerprintImage_DblClickEventHandler handler)
+		public void remove_DblClick(__FingerprintImage_DblClickEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -89,7 +89,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						// Delegate Equals matches on the same target and method, so a new delegate
 						// made from the same method also matches.
 						if (sinkHelper.m_DblClickDelegate != null && sinkHelper.m_DblClickDelegate.Equals(handler))
@@ -120,7 +120,7 @@ namespace DORLETIA
 		/// <summary>
 		/// Same pattern as add_DblClick, storing the Click delegate.
 		/// </summary>
-		public void add_Click(DORLETIA.__FingerprintImage_ClickEventHandler handler)
+		public void add_Click(__FingerprintImage_ClickEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -129,10 +129,10 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
-				sinkHelper.m_dwCookie = num;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_ClickDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -144,7 +144,7 @@ namespace DORLETIA
 		/// <summary>
 		/// Same pattern as remove_DblClick, matching on the Click delegate.
 		/// </summary>
-		public void remove_Click(DORLETIA.__FingerprintImage_ClickEventHandler handler)
+		public void remove_Click(__FingerprintImage_ClickEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -154,7 +154,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						if (sinkHelper.m_ClickDelegate != null && sinkHelper.m_ClickDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -175,7 +175,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_MouseMove(DORLETIA.__FingerprintImage_MouseMoveEventHandler handler)
+		public void add_MouseMove(__FingerprintImage_MouseMoveEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -184,10 +184,10 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
-				sinkHelper.m_dwCookie = num;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_MouseMoveDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -196,7 +196,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_MouseMove(DORLETIA.__FingerprintImage_MouseMoveEventHandler handler)
+		public void remove_MouseMove(__FingerprintImage_MouseMoveEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -206,7 +206,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						if (sinkHelper.m_MouseMoveDelegate != null && sinkHelper.m_MouseMoveDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -227,7 +227,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_MouseDown(DORLETIA.__FingerprintImage_MouseDownEventHandler handler)
+		public void add_MouseDown(__FingerprintImage_MouseDownEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -236,10 +236,10 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
-				sinkHelper.m_dwCookie = num;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_MouseDownDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -248,7 +248,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_MouseDown(DORLETIA.__FingerprintImage_MouseDownEventHandler handler)
+		public void remove_MouseDown(__FingerprintImage_MouseDownEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -258,7 +258,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						if (sinkHelper.m_MouseDownDelegate != null && sinkHelper.m_MouseDownDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -279,7 +279,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_MouseUp(DORLETIA.__FingerprintImage_MouseUpEventHandler handler)
+		public void add_MouseUp(__FingerprintImage_MouseUpEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -288,10 +288,10 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
-				sinkHelper.m_dwCookie = num;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_MouseUpDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -300,7 +300,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_MouseUp(DORLETIA.__FingerprintImage_MouseUpEventHandler handler)
+		public void remove_MouseUp(__FingerprintImage_MouseUpEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -310,7 +310,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						if (sinkHelper.m_MouseUpDelegate != null && sinkHelper.m_MouseUpDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);
@@ -331,7 +331,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void add_OnError(DORLETIA.__FingerprintImage_OnErrorEventHandler handler)
+		public void add_OnError(__FingerprintImage_OnErrorEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -340,10 +340,10 @@ namespace DORLETIA
 				{
 					this.Init();
 				}
-				DORLETIA.__FingerprintImage_SinkHelper sinkHelper = new DORLETIA.__FingerprintImage_SinkHelper();
-				int num = 0;
-				this.m_ConnectionPoint.Advise(sinkHelper, out num);
-				sinkHelper.m_dwCookie = num;
+				__FingerprintImage_SinkHelper sinkHelper = new __FingerprintImage_SinkHelper();
+				int cookie = 0;
+				this.m_ConnectionPoint.Advise(sinkHelper, out cookie);
+				sinkHelper.m_dwCookie = cookie;
 				sinkHelper.m_OnErrorDelegate = handler;
 				this.m_aEventSinkHelpers.Add(sinkHelper);
 			}
@@ -352,7 +352,7 @@ namespace DORLETIA
 				System.Threading.Monitor.Exit(this);
 			}
 		}
-		public void remove_OnError(DORLETIA.__FingerprintImage_OnErrorEventHandler handler)
+		public void remove_OnError(__FingerprintImage_OnErrorEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -362,7 +362,7 @@ namespace DORLETIA
 					int count = this.m_aEventSinkHelpers.Count;
 					for (int i = 0; i < count; i++)
 					{
-						DORLETIA.__FingerprintImage_SinkHelper sinkHelper = (DORLETIA.__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
+						__FingerprintImage_SinkHelper sinkHelper = (__FingerprintImage_SinkHelper)this.m_aEventSinkHelpers[i];
 						if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(handler))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(i);

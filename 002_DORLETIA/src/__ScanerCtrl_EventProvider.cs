@@ -27,7 +27,7 @@ namespace DORLETIA {
             // exception. A container that does not expose this interface makes the first add throw
             // before any sink is created.
             m_ConnectionPointContainer.FindConnectionPoint(ref uuid, out connectionPoint);
-            m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+            m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
         public event __ScanerCtrl_OnScanSuccessEventHandler OnScanSuccess {
